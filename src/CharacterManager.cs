@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class CharacterManager : MonoBehaviour
+{
+    public direction Movement;
+}

@@ -1,0 +1,8 @@
+public enum direction
+{
+    empty,
+    up,
+    down,
+    left,
+    right
+}
