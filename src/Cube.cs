@@ -46,7 +46,7 @@ public class Cube : MonoBehaviour
         // The world z is reset before the local z offset below; reversing the order would wipe out
         // the 0.2 shift.
         transform.position = new Vector3(transform.position.x, transform.position.y, 0);
-        if (type == default(TileType))
+        if (type == TileType.normal)
         {
             transform.localPosition = new Vector3(transform.localPosition.x,transform.localPosition.y, transform.localPosition.z - 0.2f);
         }
